@@ -16,8 +16,8 @@ public class CursorController : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		CursorMode = "walking";
-		oldCursorMode = "walking";
+		CursorMode = "walkingcur";
+		oldCursorMode = "walkingcur";
 		Cursor.SetCursor(walkingcur, Vector2.zero, UnityEngine.CursorMode.Auto);
 	}
 	
