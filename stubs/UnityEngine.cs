@@ -34,7 +34,7 @@ namespace UnityEngine
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
 			foreach (var o in GameObject.scene.ToArray())
-				foreach (var b in o.components.OfType<MonoBehaviour>().ToArray())
+				foreach (var b in o.components.OfType<MonoBehaviour>())
 				{
 					if (started.Add(b)) Call(b, "Start");
 					Call(b, "Update");
