@@ -73,7 +73,7 @@ public class CursorController : MonoBehaviour
 			UnityEngine.AI.NavMeshHit navHit;
 
 			// Ground counts as walkable if a navmesh point lies within 1 unit of the hit.
-			if (UnityEngine.AI.NavMesh.SamplePosition(hit.point, out navHit, 1.0f, -1 << UnityEngine.AI.NavMesh.GetAreaFromName("Walkable")) && madeFinalDecision == false){
+			if (UnityEngine.AI.NavMesh.SamplePosition(hit.point, out navHit, 1.0f, 1 << UnityEngine.AI.NavMesh.GetAreaFromName("Walkable")) && madeFinalDecision == false){
 
 				Setcursortype("walkingcur");
 				madeFinalDecision = true;
